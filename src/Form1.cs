@@ -276,9 +276,9 @@ namespace FunctionPlotter
                             labelComputing.Visible = false;
                             return;
                         }
-                        // Infinite results are marked bad so they neither stretch the auto-scaled
-                        // range nor get drawn; NaN is not filtered here.
-                        if (double.IsInfinity(xPlot[np, nf]) || double.IsInfinity(yPlot[np, nf]))
+                        // Infinite and NaN results are marked bad so they neither stretch the
+                        // auto-scaled range nor get drawn.
+                        if (double.IsInfinity(xPlot[np, nf]) || double.IsInfinity(yPlot[np, nf]) || double.IsNaN(xPlot[np, nf]) || double.IsNaN(yPlot[np, nf]))
                             goodPlot[np, nf] = false;
 
                         if (goodPlot[np, nf])
