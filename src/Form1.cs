@@ -1194,6 +1194,7 @@ namespace FunctionPlotter
         private void menuNew_Click(object sender, EventArgs e)
         {
             GraphData.SetDefault();
+            radioButtonCartesian.Checked = true;
             radioButtonCartesian_Click(null, null);
         }
 

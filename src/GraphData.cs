@@ -102,13 +102,13 @@ namespace FunctionPlotter
         }
 
         /// <summary>
-        /// Restores the plot type, parameter range and auto-scaling flags; colours and axis ranges
-        /// keep their current values.
+        /// Restores the plot type, parameter range and auto-scaling flags and clears every formula;
+        /// colours and axis ranges keep their current values.
         /// </summary>
         public static void SetDefault()
         {
             GraphData.plotType = "Cartesian";
-            for (int i = 1; i < maxFunctions; i++)
+            for (int i = 0; i < maxFunctions; i++)
             {
                 function1[i] = "";
                 function2[i] = "";
