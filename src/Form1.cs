@@ -668,15 +668,15 @@ namespace FunctionPlotter
                             }
                             else if (funcName[fun] == "arcsec")
                             {
-                                val = Math.Atan(val1 / Math.Sqrt(val1 * val1 - 1)) + Math.Sign(Math.Sign(val1) - 1) * Math.PI / 2;
+                                val = Math.Acos(1 / val1);
                             }
                             else if (funcName[fun] == "arccosec")
                             {
-                                val = Math.Atan(val1 / Math.Sqrt(val1 * val1 - 1)) + (Math.Sign(val1) - 1) * Math.PI / 2;
+                                val = Math.Asin(1 / val1);
                             }
                             else if (funcName[fun] == "arccot")
                             {
-                                val = Math.Atan(val1) + Math.PI / 2;
+                                val = Math.PI / 2 - Math.Atan(val1);
                             }
                             else if (funcName[fun] == "sinh")
                             {
