@@ -214,11 +214,12 @@ namespace FunctionPlotter
             numPoints = (int)((GraphData.TMax - GraphData.TMin) / GraphData.TStep + 0.5) + 1;
             if (numPoints > maxPoints)
             {
+                // numPoints is capped before the message, whose loop may repaint the graph.
+                numPoints = maxPoints;
                 MessageBox.Show("Too many points to plot; reducing.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // The step is spread so that exactly maxPoints points cover the domain: 0 to 100
                 // with the limit of 10001 gives a step of 0.01.
                 GraphData.TStep = (GraphData.TMax - GraphData.TMin) / (maxPoints - 1);
-                numPoints = maxPoints;
             }
 
             // compute points to be plotted

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -228,6 +229,36 @@ namespace FunctionPlotter.Tests
                 Assert.False(good[99, 0]);
                 Assert.True(good[100, 0]);
                 Assert.Equal(0, GraphData.XAxMin);
+            }
+        }
+
+        [Fact]
+        public void TooManyPointsAreReducedAndThePaintDuringTheMessageKeepsInBounds()
+        {
+            using (var form = Open())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                Draw(form, "Cartesian", "x^2");
+                var picture = Get<PictureBox>(form, "pictureBox1");
+                Exception paintError = null;
+                // The message's loop runs this timer: it repaints the graph, then presses OK.
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    try { picture.DrawToBitmap(new Bitmap(picture.Width, picture.Height), picture.ClientRectangle); }
+                    catch (Exception ex) { paintError = ex; }
+                    foreach (var message in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                        message.Close();
+                };
+                timer.Start();
+                Get<TextBox>(form, "textBoxRangeStep").Text = "0.00001";
+                Get<Button>(form, "buttonDraw").PerformClick();
+                // A paint that fails in the message's loop ends it before the timer runs.
+                Assert.False(timer.Enabled);
+                Assert.Null(paintError);
+                Assert.Equal(10001, Get<int>(form, "numPoints"));
+                Assert.Equal(0.0001, GraphData.TStep, 12);
+                Assert.Equal(1, Get<double[,]>(form, "yPlot")[10000, 0], 9);
             }
         }
 
