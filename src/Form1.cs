@@ -1197,6 +1197,9 @@ namespace FunctionPlotter
             GraphData.SetDefault();
             radioButtonCartesian.Checked = true;
             radioButtonCartesian_Click(null, null);
+            checkBoxAutoX.Checked = GraphData.XAuto;
+            checkBoxAutoY.Checked = GraphData.YAuto;
+            checkBoxEqualAxisSteps.Checked = GraphData.EqualAxisSteps;
         }
 
         private void menuSaveAs_Click(object sender, EventArgs e)

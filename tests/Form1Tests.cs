@@ -307,7 +307,13 @@ namespace FunctionPlotter.Tests
             using (var form = Open())
             {
                 Draw(form, "Polar", "1", "2");
+                Get<CheckBox>(form, "checkBoxAutoX").Checked = false;
+                Get<CheckBox>(form, "checkBoxAutoY").Checked = false;
+                Get<CheckBox>(form, "checkBoxEqualAxisSteps").Checked = true;
                 Get<ToolStripMenuItem>(form, "menuNew").PerformClick();
+                Assert.True(Get<CheckBox>(form, "checkBoxAutoX").Checked);
+                Assert.True(Get<CheckBox>(form, "checkBoxAutoY").Checked);
+                Assert.False(Get<CheckBox>(form, "checkBoxEqualAxisSteps").Checked);
                 Assert.All(GraphData.Function1, f => Assert.Equal("", f));
                 Assert.All(GraphData.Function2, f => Assert.Equal("", f));
                 Assert.Equal("Cartesian", GraphData.PlotType);
