@@ -506,9 +506,10 @@ namespace FunctionPlotter
             // the '-' it just inserted.
             expr = ChangeAll(expr, "-", "#");
             expr = ChangeAll(expr, "#", "+-1*");
-            // Exponent forms such as "1e-5" are restored after the rewrite so that double.Parse
-            // can still read them.
+            // Exponent forms such as "1e-5", and the "1E-05" that ToString writes for a small
+            // value, are restored after the rewrite so that double.Parse can still read them.
             expr = ChangeAll(expr, "e+-1*", "e-");
+            expr = ChangeAll(expr, "E+-1*", "E-");
             // A leading "+" just after an opening bracket is removed so that a bracket never
             // starts with an operator that has no left operand.
             expr = ChangeAll(expr, "(+", "(");

@@ -165,6 +165,10 @@ namespace FunctionPlotter.Tests
                 Assert.Equal(3, value("log(exp(x))"), 9);
                 Assert.Equal(4, value("sqrt(abs(-16))"), 9);
                 Assert.Equal(-2, value("int(-2.7)"));
+                // A sample as ToString writes it in E notation.
+                var small = form.Evaluate("x^2", "x", "1E-05");
+                Assert.True(small.Item2);
+                Assert.Equal(1E-10, small.Item1, 1E-20);
                 Assert.True(form.Evaluate("2*pi", "", "").Item2);
                 Assert.False(form.Evaluate("(1+x", "x", "3").Item2);
                 Assert.False(form.Evaluate("2*y", "x", "3").Item2);
