@@ -340,7 +340,7 @@ namespace FunctionPlotter
                         XmaxV = double.MinValue;
                         foreach (double x in Xvalid)
                         {
-                            if (Math.Abs(x - meanX) < 1.5 * sdX)
+                            if (Math.Abs(x - meanX) < 1.5 * sdX || sdX == 0)
                             {
                                 if (x < XminV) XminV = x;
                                 if (x > XmaxV) XmaxV = x;
@@ -388,7 +388,7 @@ namespace FunctionPlotter
                     YmaxV = double.MinValue;
                     foreach (double y in Yvalid)
                     {
-                        if (Math.Abs(y - meanY) < 1.5 * sdY)
+                        if (Math.Abs(y - meanY) < 1.5 * sdY || sdY == 0)
                         {
                             if (y < YminV) YminV = y;
                             if (y > YmaxV) YmaxV = y;
@@ -903,6 +903,13 @@ namespace FunctionPlotter
         /// </summary>
         public Tuple<double, double, double, double> DefaultAxis(double min, double max)
         {
+            // A zero range, as from a constant, is widened by 1 on each side so that the axis
+            // still holds the value.
+            if (min == max)
+            {
+                min -= 1;
+                max += 1;
+            }
             double range = max - min;
             // The first step is the power of ten at or above the range: a range of 37 gives a step
             // of 100.
@@ -912,8 +919,7 @@ namespace FunctionPlotter
             double axmax = axmin + GraphData.NumAxSteps * axstep;
             double f = 5;
             // The step is divided alternately by 5 and 2, giving the sequence 1, 0.2, 0.1, 0.02,
-            // and so on. This continues until the axis span is less than f times the data range. A
-            // zero range divides by zero here.
+            // and so on. This continues until the axis span is less than f times the data range.
             while ((axmax - axmin) / (max - min) >= f)
             {
                 axstep = axstep / f;

@@ -183,6 +183,11 @@ namespace FunctionPlotter.Tests
             {
                 Assert.Equal(Tuple.Create(-1.0, 0.2, 1.0, 0.0), form.DefaultAxis(-1, 1));
                 Assert.Equal(Tuple.Create(10.0, 5.0, 60.0, 10.0), form.DefaultAxis(12, 37));
+                Assert.Equal(Tuple.Create(0.0, 0.2, 2.0, 0.0), form.DefaultAxis(1, 1));
+
+                // A constant has no spread, so the outlier pass of Draw Graph must keep its points.
+                Draw(form, "Cartesian", "1");
+                Assert.Equal(Tuple.Create(0.0, 0.2, 2.0), Tuple.Create(GraphData.YAxMin, GraphData.YAxStep, GraphData.YAxMax));
             }
         }
 
