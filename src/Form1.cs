@@ -192,7 +192,7 @@ namespace FunctionPlotter
             {
                 MessageBox.Show("Too many x axis labels; changing.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 // The step grows tenfold until at most 31 labels remain. With 0 to 100 and step 1
-                // it becomes 10, giving 10 labels. A step of zero or less never ends this loop.
+                // it becomes 10, giving 10 labels. StoreGraphData refuses a zero step, which never ends it.
                 while ((GraphData.XAxMax - GraphData.XAxMin) / GraphData.XAxStep > 31)
                     GraphData.XAxStep *= 10;
             }
@@ -1079,7 +1079,7 @@ namespace FunctionPlotter
                     return false;
                 }
                 result = Evaluate(textBoxXaxStep.Text, "", "");
-                if (result.Item2)
+                if (result.Item2 && result.Item1 != 0)
                     GraphData.XAxStep = result.Item1;
                 else
                 {
@@ -1117,7 +1117,7 @@ namespace FunctionPlotter
                     return false;
                 }
                 result = Evaluate(textBoxYaxStep.Text, "", "");
-                if (result.Item2)
+                if (result.Item2 && result.Item1 != 0)
                     GraphData.YAxStep = result.Item1;
                 else
                 {

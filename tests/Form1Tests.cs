@@ -216,6 +216,25 @@ namespace FunctionPlotter.Tests
                 Assert.Equal(Tuple.Create(-2.0, 0.5, 4.0, 1.0), Tuple.Create(GraphData.XAxMin, GraphData.XAxStep, GraphData.XAxMax, GraphData.YCrossX));
                 Assert.Equal(0.1, GraphData.YAxStep, 9);
 
+                // A zero step is refused with a message, as the loop that thins the labels would never
+                // end; should the step get through, the timer ends that loop as it closes the message.
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        timer.Stop();
+                        if (GraphData.XAxStep == 0)
+                            GraphData.XAxStep = 1;
+                        foreach (var message in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                            message.Close();
+                    };
+                    timer.Start();
+                    Get<TextBox>(form, "textBoxXaxStep").Text = "0";
+                    Get<Button>(form, "buttonDraw").PerformClick();
+                    Assert.False(timer.Enabled);
+                    Assert.Equal(0.5, GraphData.XAxStep);
+                }
+
                 autoX.Checked = true;
                 Get<CheckBox>(form, "checkBoxEqualAxisSteps").Checked = true;
                 Draw(form, "Cartesian", "10*x");
