@@ -777,9 +777,9 @@ namespace FunctionPlotter
                     double d1 = (GraphData.YAxMax - GraphData.YAxMin) / 100;
                     g.DrawLine(pen, picturePoint(x, GraphData.XCrossY), picturePoint(x, GraphData.XCrossY - d1));
                     string str = x.ToString();
-                    var lHeight = g.MeasureString(str, f).Width;
+                    var lWidth = g.MeasureString(str, f).Width;
                     var lPoint = picturePoint(x, GraphData.XCrossY - d1);
-                    lPoint.X = lPoint.X - (int)(lHeight / 2);
+                    lPoint.X = lPoint.X - (int)(lWidth / 2);
                     g.DrawString(str, f, brush, lPoint);
                 }
                 g.DrawLine(pen, picturePoint(GraphData.YCrossX, GraphData.YAxMin), picturePoint(GraphData.YCrossX, GraphData.YAxMax));
