@@ -192,7 +192,8 @@ namespace FunctionPlotter
             {
                 MessageBox.Show("Too many x axis labels; changing.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 // The step grows tenfold until at most 31 labels remain. With 0 to 100 and step 1
-                // it becomes 10, giving 10 labels. StoreGraphData refuses a zero step, which never ends it.
+                // it becomes 10, giving 10 labels. StoreGraphData refuses a zero step, which would
+                // never end it.
                 while ((GraphData.XAxMax - GraphData.XAxMin) / GraphData.XAxStep > 31)
                     GraphData.XAxStep *= 10;
             }
@@ -335,7 +336,7 @@ namespace FunctionPlotter
                     // otherwise the full-range axis stays.
                     if(GraphData.XAxMax - GraphData.XAxMin > 3 * sdX)
                     {
-                        // only reject "far out" points if name - max is significantly bigger than std deviation in x
+                        // only reject "far out" points if max - min is significantly bigger than std deviation in x
                         XminV = double.MaxValue;
                         XmaxV = double.MinValue;
                         foreach (double x in Xvalid)
@@ -383,7 +384,7 @@ namespace FunctionPlotter
                 double sdY = Math.Sqrt(sumY / Yvalid.Count);
                 if (GraphData.YAxMax - GraphData.YAxMin > 3 * sdY)
                 {
-                    // only reject "far out" points if name - max is significantly bigger than std deviation in y
+                    // only reject "far out" points if max - min is significantly bigger than std deviation in y
                     YminV = double.MaxValue;
                     YmaxV = double.MinValue;
                     foreach (double y in Yvalid)
