@@ -1398,8 +1398,7 @@ namespace FunctionPlotter
 
         private void copyBitmapToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Bitmap bitmap;
-            bitmap = new Bitmap(pictureBox1.ClientSize.Width, pictureBox1.ClientSize.Height);
+            var bitmap = new Bitmap(pictureBox1.ClientSize.Width, pictureBox1.ClientSize.Height);
             pictureBox1.DrawToBitmap(bitmap, pictureBox1.ClientRectangle);
             Clipboard.SetImage(bitmap);
         }
